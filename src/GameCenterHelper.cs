@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class GameCenterHelper {
+
+	public static void showLeaderboard () {
+		Social.ShowLeaderboardUI ();
+	}
+
+}
