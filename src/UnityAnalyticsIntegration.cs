@@ -14,9 +14,7 @@ public class UnityAnalyticsIntegration : MonoBehaviour {
 	/// count as parameters.
 	/// </summary>
 	public static void reportLevel(int levelID, float gameTime, int deadcount){
-		string str = "LEVEL_" + levelID;
-
-		UnityAnalytics.CustomEvent (str, new Dictionary<string, object> {
+		UnityAnalytics.CustomEvent ("LEVEL_" + levelID, new Dictionary<string, object> {
 			{ "time", gameTime},
 			{ "dead", deadcount}
 		});
